@@ -1452,6 +1452,40 @@ namespace prjGridEntry
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(container));
         }
         
+        /// <summary>
+        /// Unadvises every helper still subscribed and releases the connection point, so that no
+        /// sink stays advised. Nothing is done while no connection is open.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((m_ConnectionPoint != null))
+                {
+                    int index = 0;
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
+                    {
+                        do
+                        {
+                            __GridEntry_SinkHelper helper = ((__GridEntry_SinkHelper)(m_aEventSinkHelpers[index]));
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         public void Dispose()
         {
             this.Finalize();

@@ -113,23 +113,18 @@ namespace prjGridEntry {
     /// Event handler delegates for the events above; ComVisible false keeps them out of COM, and
     /// each signature, ref parameters included, must match its event method for the event to bind.
     /// </summary>
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_ClickEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_CmdButtonClickEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_DblClickEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_DownClickEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_EnterCellEventHandler();
 
@@ -137,59 +132,45 @@ namespace prjGridEntry {
     /// Both key arguments stay ref so a handler's changes reach the control, as in the interface
     /// method.
     /// </summary>
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_KeyDownEventHandler([In(), Out()] ref short KeyCode, [In(), Out()] ref short Shift);
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_KeyPressEventHandler([In(), Out()] ref short KeyAscii);
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_KeyUpEventHandler([In(), Out()] ref short KeyCode, [In(), Out()] ref short Shift);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_LeaveCellEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_MouseDownEventHandler([In(), Out()] ref short Button, [In(), Out()] ref short Shift, [In(), Out()] ref float X, [In(), Out()] ref float Y);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_MouseMoveEventHandler([In(), Out()] ref short Button, [In(), Out()] ref short Shift, [In(), Out()] ref float X, [In(), Out()] ref float Y);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_MouseUpEventHandler([In(), Out()] ref short Button, [In(), Out()] ref short Shift, [In(), Out()] ref float X, [In(), Out()] ref float Y);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_RowColChangeEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_ScrollEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_SelChangeEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_UpClickEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_txtChangeEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_txtKeyDownEventHandler([In(), Out()] ref short KeyCode, [In(), Out()] ref short Shift);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void __GridEntry_txtKeyPressEventHandler([In(), Out()] ref short KeyAscii);
 
@@ -197,6 +178,94 @@ namespace prjGridEntry {
     /// Cancel stays ref so a handler's choice is passed back to the control.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void __GridEntry_txtValidateEventHandler([In(), Out()] ref bool Cancel);
+
+    /// <summary>
+    /// Event interface of the control: one add and one remove method per event of __GridEntry.
+    /// The runtime builds the provider named in ComEventInterface to implement it on a grid object.
+    /// </summary>
+    [ComEventInterface(typeof(__GridEntry), typeof(__GridEntry_EventProvider))]
+    [TypeLibType(((short)(16)))]
+    [ComVisible(false)]
+    public interface __GridEntry_Event {
+        void add_txtKeyDown(__GridEntry_txtKeyDownEventHandler handler);
+
+        void remove_txtKeyDown(__GridEntry_txtKeyDownEventHandler handler);
+
+        void add_txtKeyPress(__GridEntry_txtKeyPressEventHandler handler);
+
+        void remove_txtKeyPress(__GridEntry_txtKeyPressEventHandler handler);
+
+        void add_txtValidate(__GridEntry_txtValidateEventHandler handler);
+
+        void remove_txtValidate(__GridEntry_txtValidateEventHandler handler);
+
+        void add_txtChange(__GridEntry_txtChangeEventHandler handler);
+
+        void remove_txtChange(__GridEntry_txtChangeEventHandler handler);
+
+        void add_CmdButtonClick(__GridEntry_CmdButtonClickEventHandler handler);
+
+        void remove_CmdButtonClick(__GridEntry_CmdButtonClickEventHandler handler);
+
+        void add_UpClick(__GridEntry_UpClickEventHandler handler);
+
+        void remove_UpClick(__GridEntry_UpClickEventHandler handler);
+
+        void add_DownClick(__GridEntry_DownClickEventHandler handler);
+
+        void remove_DownClick(__GridEntry_DownClickEventHandler handler);
+
+        void add_Click(__GridEntry_ClickEventHandler handler);
+
+        void remove_Click(__GridEntry_ClickEventHandler handler);
+
+        void add_DblClick(__GridEntry_DblClickEventHandler handler);
+
+        void remove_DblClick(__GridEntry_DblClickEventHandler handler);
+
+        void add_KeyDown(__GridEntry_KeyDownEventHandler handler);
+
+        void remove_KeyDown(__GridEntry_KeyDownEventHandler handler);
+
+        void add_KeyPress(__GridEntry_KeyPressEventHandler handler);
+
+        void remove_KeyPress(__GridEntry_KeyPressEventHandler handler);
+
+        void add_KeyUp(__GridEntry_KeyUpEventHandler handler);
+
+        void remove_KeyUp(__GridEntry_KeyUpEventHandler handler);
+
+        void add_MouseDown(__GridEntry_MouseDownEventHandler handler);
+
+        void remove_MouseDown(__GridEntry_MouseDownEventHandler handler);
+
+        void add_MouseMove(__GridEntry_MouseMoveEventHandler handler);
+
+        void remove_MouseMove(__GridEntry_MouseMoveEventHandler handler);
+
+        void add_MouseUp(__GridEntry_MouseUpEventHandler handler);
+
+        void remove_MouseUp(__GridEntry_MouseUpEventHandler handler);
+
+        void add_EnterCell(__GridEntry_EnterCellEventHandler handler);
+
+        void remove_EnterCell(__GridEntry_EnterCellEventHandler handler);
+
+        void add_LeaveCell(__GridEntry_LeaveCellEventHandler handler);
+
+        void remove_LeaveCell(__GridEntry_LeaveCellEventHandler handler);
+
+        void add_RowColChange(__GridEntry_RowColChangeEventHandler handler);
+
+        void remove_RowColChange(__GridEntry_RowColChangeEventHandler handler);
+
+        void add_Scroll(__GridEntry_ScrollEventHandler handler);
+
+        void remove_Scroll(__GridEntry_ScrollEventHandler handler);
+
+        void add_SelChange(__GridEntry_SelChangeEventHandler handler);
+
+        void remove_SelChange(__GridEntry_SelChangeEventHandler handler);
+    }
 }
