@@ -43,11 +43,10 @@ namespace prjGridEntry.Stubs
 
         private readonly List<Column> columns = new List<Column>();
         private readonly List<Row> rows = new List<Row>();
-        private readonly GridEntryConnectionPoint connectionPoint;
 
         public GridEntryControl()
         {
-            this.connectionPoint = new GridEntryConnectionPoint(this);
+            this.ConnectionPoint = new GridEntryConnectionPoint(this);
             this.CurrentRow = 1;
         }
 
@@ -65,10 +64,7 @@ namespace prjGridEntry.Stubs
         public bool UpDownVisible { get; private set; }
 
         /// <summary>The events' connection point, with the sinks advised on it.</summary>
-        public GridEntryConnectionPoint ConnectionPoint
-        {
-            get { return this.connectionPoint; }
-        }
+        public GridEntryConnectionPoint ConnectionPoint { get; }
 
         /// <summary>The user clicks a cell: it becomes the current cell and Click is raised.</summary>
         public void ClickCell(int row, int col)
@@ -77,13 +73,13 @@ namespace prjGridEntry.Stubs
             this.ColumnAt(col);
             this.CurrentRow = row;
             this.CurrentCol = col;
-            this.connectionPoint.Raise(sink => sink.Click());
+            this.ConnectionPoint.Raise(sink => sink.Click());
         }
 
         /// <summary>Raises any __GridEntry event on every advised sink, in Advise order.</summary>
         public void Raise(Action<__GridEntry> raiseEvent)
         {
-            this.connectionPoint.Raise(raiseEvent);
+            this.ConnectionPoint.Raise(raiseEvent);
         }
 
         private Column ColumnAt(int index)
@@ -450,7 +446,7 @@ namespace prjGridEntry.Stubs
                 ppCP = IntPtr.Zero;
                 return GridEntryConnectionPoint.CONNECT_E_NOCONNECTION;
             }
-            ppCP = this.connectionPoint.AddReference();
+            ppCP = this.ConnectionPoint.AddReference();
             return 0;
         }
     }
