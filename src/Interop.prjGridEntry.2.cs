@@ -114,7 +114,7 @@ namespace prjGridEntry
                 int index = 0;
                 // The count is taken before removal. It still holds the old size when checked
                 // below, so "count > 1" means other helpers remain.
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -191,7 +191,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -264,7 +264,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -333,7 +333,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -400,7 +400,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -469,7 +469,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -538,7 +538,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -605,7 +605,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -672,7 +672,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -739,7 +739,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -806,7 +806,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -874,7 +874,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -941,7 +941,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1008,7 +1008,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1075,7 +1075,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1142,7 +1142,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1210,7 +1210,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1277,7 +1277,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1344,7 +1344,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do
@@ -1411,7 +1411,7 @@ namespace prjGridEntry
             try
             {
                 int index = 0;
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                 if ((0 < count))
                 {
                     do

@@ -186,6 +186,7 @@ namespace prjGridEntry.Tests
             Assert.Equal((short)'A', key);
 
             events.remove_KeyPress(upper);
+            events.remove_KeyPress(upper);
             Assert.Equal(0, control.ConnectionPoint.Connections);
         }
 
