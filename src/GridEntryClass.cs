@@ -15,8 +15,8 @@ namespace prjGridEntry
     [ComImport, 
          Guid("10AF814E-3CD9-40EE-BAF8-2A4D200C4B1A"), 
          ComSourceInterfaces("prjGridEntry.__GridEntry\0\0"), 
-         ClassInterface((short)0), 
-         TypeLibType(0x20)]
+         ClassInterface(ClassInterfaceType.None), 
+         TypeLibType(TypeLibTypeFlags.FControl)]
     public class GridEntryClass : _GridEntry, GridEntry, __GridEntry_Event
     {
         

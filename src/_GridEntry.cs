@@ -10,8 +10,8 @@ namespace prjGridEntry {
     /// </summary>
     [ComImport()]
     [Guid("9D649748-435E-4649-84A1-13D826955C9B")]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4304)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _GridEntry {
         [DispId(1610809420)]
         [MethodImpl(MethodImplOptions.InternalCall)]

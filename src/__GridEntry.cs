@@ -9,8 +9,8 @@ namespace prjGridEntry {
     /// </summary>
     [ComImport()]
     [Guid("98CC0253-F3FE-480C-AAFD-B67BB4002B9D")]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4240)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface __GridEntry {
         /// <summary>
         /// PreserveSig keeps the raw signature, so no HRESULT is turned into an exception on these
@@ -185,7 +185,7 @@ namespace prjGridEntry {
     /// The runtime builds the provider named in ComEventInterface to implement it on a grid object.
     /// </summary>
     [ComEventInterface(typeof(__GridEntry), typeof(__GridEntry_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface __GridEntry_Event {
         void add_txtKeyDown(__GridEntry_txtKeyDownEventHandler handler);
