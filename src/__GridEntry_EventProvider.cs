@@ -40,7 +40,7 @@ namespace prjGridEntry
             // These bytes form the interface ID of the component's outgoing event interface.
             // FindConnectionPoint needs that ID to find the matching connection point, and it must
             // match the interface the sink helper implements.
-            System.Guid g = new System.Guid(new byte[] {
+            System.Guid eventInterfaceId = new System.Guid(new byte[] {
                         83,
                         2,
                         204,
@@ -59,8 +59,8 @@ namespace prjGridEntry
                         157});
             // A COM failure here, such as an unknown interface ID, surfaces as an exception before
             // any field is changed, so the provider stays unconnected.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
+            m_ConnectionPoint = pCP;
             // A fresh list replaces the one cleared at the last removal. Stale helpers from an
             // earlier connection never carry over.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
